@@ -299,7 +299,7 @@ namespace Contract.Data {
 
 #region Track Order Response
 #region ServiceAdapter4IOrderService
-namespace Adapters {
+namespace Contract.Adapters {
     /// <summary>
     /// This class provides all mapping logic to process data coming in as a message of type PlaceOrderMsg
     /// </summary>
