@@ -17,7 +17,7 @@ namespace InheritanceClientV2.OrderManagementV2 {
             this.Url = "http://localhost/Inheritance/OrderManagement.asmx";
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("uri.test.service/ProcessMessage", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("uri.test.service/ProcessMessage", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="uri.test.service")]
         public ResponseMsg ProcessMessage([System.Xml.Serialization.XmlElementAttribute(Namespace="uri.test.service")] RequestMsg reqMessage) {
             object[] results = this.Invoke("ProcessMessage", new object[] {

@@ -1,0 +1,21 @@
+#!/usr/bin/env bash
+# Serves 005, 008 and 011 as /Inheritance, /SOAPEncodings and /Contract on http://localhost/
+# with fastcgi-mono-server4 behind nginx. Usage: asmx-host.sh start|stop
+set -eu
+here=$(cd "$(dirname "$0")" && pwd)
+root=$(dirname "$here")
+case "${1:-}" in
+start)
+  fastcgi-mono-server4 /socket=tcp:127.0.0.1:9000 \
+    /applications=/Inheritance:$root/005_Inheritance,/SOAPEncodings:$root/008_SOAPEncodings,/Contract:$root/011_Contract \
+    > "$here/fastcgi.log" 2>&1 &
+  echo $! > "$here/fastcgi.pid"
+  until (exec 3<>/dev/tcp/127.0.0.1/9000) 2>/dev/null; do sleep 0.5; done
+  nginx -p "$here" -c nginx.conf ;;
+stop)
+  nginx -p "$here" -c nginx.conf -s stop || true
+  kill "$(cat "$here/fastcgi.pid")" 2>/dev/null || true
+  rm -f "$here/fastcgi.pid" ;;
+*)
+  echo "usage: $0 start|stop" >&2; exit 2 ;;
+esac
