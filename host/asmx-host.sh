@@ -10,7 +10,7 @@ start)
     /applications=/Inheritance:$root/005_Inheritance,/SOAPEncodings:$root/008_SOAPEncodings,/Contract:$root/011_Contract \
     > "$here/fastcgi.log" 2>&1 &
   echo $! > "$here/fastcgi.pid"
-  until (exec 3<>/dev/tcp/127.0.0.1/9000) 2>/dev/null; do sleep 0.5; done
+  until (exec 3<>/dev/tcp/127.0.0.1/9000) 2>/dev/null; do kill -0 $! || exit 1; sleep 0.5; done
   nginx -p "$here" -c nginx.conf ;;
 stop)
   nginx -p "$here" -c nginx.conf -s stop || true

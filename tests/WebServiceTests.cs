@@ -46,9 +46,7 @@ public class WebServiceTests : IClassFixture<AsmxHost>
         V2.OrderManagement client = new V2.OrderManagement();
         V2.OrderRequestMsgV1 request = new V2.OrderRequestMsgV1();
         request.orderId = "A1";
-        V2.ResponseMsg response = client.ProcessMessage(request);
-        Assert.IsType<V2.OrderResponseMsgV1>(response);
-        Assert.Equal("A1", ((V2.OrderResponseMsgV1)response).order);
+        Assert.Equal("A1", Assert.IsType<V2.OrderResponseMsgV1>(client.ProcessMessage(request)).order);
 
         V2.OrderRequestMsgV2 request2 = new V2.OrderRequestMsgV2();
         request2.orderId = "A2";
