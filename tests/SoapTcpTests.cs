@@ -18,13 +18,13 @@ public class SoapTcpTests
     [Fact]
     public void FooClientTalksToFooServiceOverSoapTcp()
     {
-        Process service = Start("004_FooService/bin/FooService.exe");
+        Process service = Start("FooService/bin/FooService.exe");
         try
         {
             Assert.StartsWith("listening on soap.tcp://", service.StandardOutput.ReadLine());
             Assert.Equal("Press enter key to exit ...", service.StandardOutput.ReadLine());
 
-            Process client = Start("003_FooClient/bin/FooClient.exe");
+            Process client = Start("FooClient/bin/FooClient.exe");
             client.StandardInput.WriteLine();
             string reply = client.StandardOutput.ReadToEnd();
             client.WaitForExit();
