@@ -1,4 +1,5 @@
-// Calls the order service through the V1 proxy library (001) with the orderId given as argument.
+// Calls the order service through the V1 proxy library (InheritanceClientV1) with the orderId
+// given as argument.
 using System;
 using InheritanceClientV1.OrderManagementV1;
 
