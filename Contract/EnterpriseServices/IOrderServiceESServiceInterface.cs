@@ -14,8 +14,8 @@ namespace Contract.EnterpriseServices
         /// </summary>
         public virtual TrackOrderMsg PlaceOrder(PlaceOrderMsg pom)
         {
-            IOrderService foo = Factory_ES_IOrderService.GetTarget();
-            TrackOrderMsg trackingInfo = foo.PlaceOrder(pom);
+            IOrderService target = Factory_ES_IOrderService.GetTarget();
+            TrackOrderMsg trackingInfo = target.PlaceOrder(pom);
             //customize info
             trackingInfo.trackingOrder += "ES";
             return trackingInfo;

@@ -16,11 +16,11 @@ namespace Contract.WebServices {
 		[return: System.Xml.Serialization.XmlElementAttribute("TrackOrderMsgResponse")]
 		public virtual TrackOrderMsg PlaceOrder([System.Xml.Serialization.XmlElementAttribute("pom")] PlaceOrderMsg pom) {
 			IOrderService target = Factory_WS_IOrderService.GetTarget();
-			TrackOrderMsg ré = target.PlaceOrder(pom);
+			TrackOrderMsg trackingInfo = target.PlaceOrder(pom);
 			// This suffix marks the reference as having come through the web service. A null
 			// reference becomes just "WS", and a null reply from the target throws here.
-			ré.trackingOrder += "WS";
-			return ré;
+			trackingInfo.trackingOrder += "WS";
+			return trackingInfo;
 		}
 		#endregion
 	}
