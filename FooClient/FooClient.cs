@@ -17,8 +17,7 @@ namespace FooClient
 
         public SoapEnvelope ProcessEnvelop(SoapEnvelope env)
         {
-            SoapEnvelope result = SendRequestResponse("DoEnv", env);
-            return result;
+            return SendRequestResponse("DoEnv", env);
         }
     }
     

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Web.Services2.Messaging;
 using Microsoft.Web.Services2;
 using Microsoft.Web.Services2.Addressing;
-using System.Xml;
 
 namespace FooService
 {
@@ -18,7 +17,7 @@ namespace FooService
         public Microsoft.Web.Services2.SoapEnvelope ProcessEnvelop(Microsoft.Web.Services2.SoapEnvelope env)
         {
             // Echoes the raw body XML so every envelope request is visible on the console.
-            Console.WriteLine( ((XmlNode)env.Body).OuterXml );
+            Console.WriteLine( env.Body.OuterXml );
             SoapEnvelope resp = new SoapEnvelope();
             resp.SetBodyObject( "response" );
             return resp;
