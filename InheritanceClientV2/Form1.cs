@@ -85,10 +85,10 @@ namespace InheritanceClientV2
 			OrderManagement client = new OrderManagement();
 			//Create and populate a Version 1 request message
 			OrderRequestMsgV1 request = new OrderRequestMsgV1();
-			// The cast after the call throws InvalidCastException unless the reply is an
-			// OrderResponseMsgV1 or a subclass.
 			request.orderId = "testId";
 			//Send the request
+			// The cast after the call throws InvalidCastException unless the reply is an
+			// OrderResponseMsgV1 or a subclass.
 			OrderResponseMsgV1 response = (OrderResponseMsgV1)client.ProcessMessage(request);
 			//Display the messages
 			StringBuilder sb = new StringBuilder(1000);
@@ -106,10 +106,10 @@ namespace InheritanceClientV2
 			//Create and populate a Version 2 request message
 			OrderRequestMsgV2 request2 = new OrderRequestMsgV2();
 			request2.orderId = "testId";
-			// The cast below holds only if the service answers a V2 request with an
-			// OrderResponseMsgV2.
 			request2.additionalInfo = "additionalInfo";
 			//Send the request; the returned object is a Version 2 response message
+			// The cast below holds only if the service answers a V2 request with an
+			// OrderResponseMsgV2.
 			OrderResponseMsgV2 response2 = (OrderResponseMsgV2)client.ProcessMessage(request2);
 			//Display the messages
 			sb = new StringBuilder(1000);
